@@ -1,29 +1,25 @@
-using System.Linq;
 using MySql.Setup.CommonPEInstallClasses;
 using Xunit;
 
 public class PasswordGeneratorTests
 {
-  const string Characters = "abcdefghijklmnopqrstuvwxyzABCDEFGHIJKLMNOPQRSTUVWXYZ0123456789";
+  private PasswordGenerator generator = new PasswordGenerator();
 
   [Fact]
   public void GenerateReturnsNewFifteenCharacterPasswords()
   {
-    var generator = new PasswordGenerator();
     string first = generator.Generate(), second = generator.Generate();
-    foreach (var password in new[] { first, second })
-    {
-      Assert.Equal(15, password.Length);
-      Assert.All(password, c => Assert.Contains(c, Characters));
-    }
+    Assert.Matches("^[a-zA-Z0-9]{15}$", first);
+    Assert.Matches("^[a-zA-Z0-9]{15}$", second);
     Assert.NotEqual(first, second);
   }
 
   [Fact]
   public void EveryLetterAndDigitTurnsUp()
   {
-    var generator = new PasswordGenerator();
-    var seen = string.Concat(Enumerable.Range(0, 300).Select(_ => generator.Generate()));
-    Assert.All(Characters, c => Assert.Contains(c, seen));
+    string seen = "";
+    for (int i = 0; i < 300; i++)
+      seen += generator.Generate();
+    Assert.All("abcdefghijklmnopqrstuvwxyzABCDEFGHIJKLMNOPQRSTUVWXYZ0123456789", c => Assert.Contains(c, seen));
   }
 }
